@@ -1,0 +1,17 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace Components
+{
+    public class Placeholder
+    {
+
+        public Placeholder()
+        {
+        }
+    }
+}
