@@ -37,7 +37,7 @@
 
     void BindTeachers()
     {
-        Teachers.DataSource = new TeacherBELL().SelectDt_Teacher("");
+        Teachers.DataSource = new TeacherBELL().SelectDt_Teacher("1=1");
         Teachers.DataBind();
     }
 </script>
