@@ -16,11 +16,13 @@ namespace System.Data.OracleClient
     public class OracleConnection : IDisposable
     {
         internal MySqlConnection Conn;
+        // read once: with an HttpContext outside a hosted site Mono's web configuration throws
+        static readonly ConnectionStringSettingsCollection Settings = ConfigurationManager.ConnectionStrings;
 
         public OracleConnection(string connectionString)
         {
             string source = new DbConnectionStringBuilder { ConnectionString = connectionString }["Data Source"].ToString();
-            Conn = new MySqlConnection(new MySqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings[source].ConnectionString) { NoBackslashEscapes = true }.ConnectionString);
+            Conn = new MySqlConnection(new MySqlConnectionStringBuilder(Settings[source].ConnectionString) { NoBackslashEscapes = true }.ConnectionString);
         }
 
         public ConnectionState State { get { return Conn.State; } }
