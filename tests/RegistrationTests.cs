@@ -20,6 +20,7 @@ namespace Tests
             Assert.Equal(0, bell.CheckRegId("TG2R2"));
             Assert.Equal(1, bell.CheckStudentUser("TG2R1", "p1"));
             Assert.Equal(0, bell.CheckStudentUser("TG2R1", "p2"));
+            Assert.Equal(0, bell.CheckStudentUser("TG2R1", "P1"));
             m.Name = "李四";
             Assert.Equal(1, bell.ModifyReg(m));
             Assert.Equal(1, bell.UpdateRegLv(new MBA_regModel { Id = "TG2R1" }, 2015));
@@ -42,6 +43,7 @@ namespace Tests
             Assert.Equal(0, bell.CheckRegId("TG2L2"));
             Assert.Equal(1, bell.CheckStudentUser("tg2lu", "p1"));
             Assert.Equal(0, bell.CheckStudentUser("tg2lu", "p2"));
+            Assert.Equal(0, bell.CheckStudentUser("tg2lu", "P1"));
             m.Name = "李四";
             Assert.Equal(1, bell.UpdateLWREG(m));
             Assert.Equal("李四", bell.SelectDT_LWREG("User='tg2lu'").Rows[0]["Name"]);
@@ -60,6 +62,7 @@ namespace Tests
             Assert.Equal(0, bell.CheckUserOnly("TG2U2"));
             Assert.Equal(1, bell.CheckUser("TG2U1", "p1"));
             Assert.Equal(0, bell.CheckUser("TG2U1", "p2"));
+            Assert.Equal(0, bell.CheckUser("TG2U1", "P1"));
             m.Name = "李四";
             Assert.Equal(1, bell.ModifyUser(m));
             // 三个业务类的修改密码都只改本用户的密码

@@ -24,12 +24,15 @@ namespace Tests
             Assert.Equal(1, bell.UpdateMbaEnrollnull(m));
             Assert.Equal("", bell.SelectStudentInfoId("TSI1").XH);
             foreach (Func<MBA_StudentInfo, int> f in new Func<MBA_StudentInfo, int>[] { bell.UpdateMbaEnrollMEM, bell.UpdateMba2014, bell.UpdateXmRceive,
-                bell.UpdateMbaRceive, bell.UpdateMbaXM, bell.UpdateDegreePic, bell.UpdatePic, bell.UpdateStudentGrades, bell.Modify_STInfo, bell.ModifyBkinform })
+                bell.UpdateMbaRceive, bell.UpdateMbaXM, bell.UpdateDegreePic, bell.UpdateStudentGrades, bell.Modify_STInfo, bell.ModifyBkinform })
                 Assert.Equal(1, f(m));
             MBA_StudentInfo s = bell.SelectStudentInfo("tsi");
             Assert.Equal(new[] { "6092", "工学院", "G1", "1", "1", "MBA", "d.jpg", "李四", "Z1" }, new[] { s.XH, s.PYXY, s.gdXH, s.XmSqb, s.Tjb, s.MbaXm, s.DegreePic, s.Name, s.Zhunkao });
             Assert.Equal(300, s.Zf);
             Assert.Equal(new DateTime(1990, 5, 1), s.Birthday);
+            Assert.Equal(1, bell.UpdatePic(new MBA_StudentInfo { Id = "TSI1", Pic = "p.jpg" }));
+            s = bell.SelectStudentInfoId("TSI1");
+            Assert.Equal(new[] { "p.jpg", "d.jpg" }, new[] { s.Pic, s.DegreePic });
             m.Email = "a@b"; m.Id = "TSI2";
             Assert.Equal(1, bell.InsertStudentOrigin(m));
             Assert.Equal(1, bell.ModifyStudentInfo(m));

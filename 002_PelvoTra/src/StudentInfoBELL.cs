@@ -178,7 +178,7 @@ namespace PelvoTra
             StudentInfoDAL teBLL = new StudentInfoDAL();
             try
             {
-                return teBLL.UpdateDegreePic(stus);
+                return teBLL.UpdatePic(stus);
             }
             catch (Exception ex)
             {

@@ -93,6 +93,14 @@ namespace RenratoDAL
         }
 
         /// <summary>
+        /// 修改照片
+        /// </summary>
+        public int UpdatePic(DorsaLor.MBA_StudentInfo stus)
+        {
+            return orh.RunSql("update RENRATO_STUDENTINFO set Pic=:Pic where Id=:Id", Params(stus));
+        }
+
+        /// <summary>
         /// 插入生源信息(同增加学生信息)
         /// </summary>
         public int InsertStudentOrigin(DorsaLor.MBA_StudentInfo stus)
