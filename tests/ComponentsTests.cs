@@ -98,7 +98,7 @@ namespace Tests
             Assert.Equal("1,1,1,1,1,1", R(Cnt));
             Assert.Equal("", Web.Output.ToString());
             save(6);
-            Assert.Equal("2,1,1,2,2,2", R(Cnt));
+            Assert.Equal("1,1,1,2,2,2", R(Cnt));
             Assert.Equal("10.00|10.00", R("select g.QUANTITY||'|'||i.QUANTITY from wlc_goodsitem g, wlc_inventoryitem i where g.GOODSITEMID=i.INVENTORYITEMID and g.GOODSITEMID='TCMP1I'"));
             Assert.Equal("4.00|10.00", R("select TR_OLDNUM||'|'||TR_NEWNUM from wlc_goods_translines where TR_PLANO='TCMP1' and TR_NUM=6"));
             Assert.Equal("0.00|9|30", R("select RESTVALUE||'|'||HB||'|'||PLANSTATE from wlc_plangoodsitem i, wlc_plan p where p.PLANNO=i.PLANNO and i.PLANNO='TCMP1'"));
@@ -106,8 +106,13 @@ namespace Tests
             Web.NewContext();
             fl.save_In_LLGoods("tcmpx", 1, "a1", Plan, "C1", "CU1", "客户", "D1", "TCMP1J", "2024-05-01", "B1", "J1", "R");
             Assert.Contains("alert('货物没在入库计划里~______TCMPX')", Web.Output.ToString());
-            Assert.Equal("2,1,1,2,2,2", R(Cnt));
+            Assert.Equal("1,1,1,2,2,2", R(Cnt));
             Assert.Equal("", fl.GetPartDesc("tcmpx"));
+            // 同一计划、零件、箱号的另一货物: 再入库只加到本货物
+            orh.RunSql("insert into wlc_plangoodsitem(ITEMID,PLANNO,MATERIALNO,CONTAINERNO,QUANTITY,HB) values('TCMP1K','TCMP1','TCMPPART','C1',5,'0')");
+            fl.save_In_LLGoods("tcmppart", 2, "a1", Plan, "C1", "CU1", "客户", "D1", "TCMP1K", "2024-05-01", "B1", "J1", "R");
+            save(1);
+            Assert.Equal("11.00|2.00", R("select (select QUANTITY from wlc_goodsitem where GOODSITEMID='TCMP1I')||'|'||(select QUANTITY from wlc_goodsitem where GOODSITEMID='TCMP1K') from dual"));
             HttpContext.Current = null;
             ClearPlan();
         }
@@ -138,9 +143,12 @@ namespace Tests
             MessageBox.Show("d", MessageBox.MsgButton.OKCancel);
             MessageBox.Show("e", MessageBox.MsgButton.OK, MessageBox.GoBack.Yes);
             MessageUtils.ShowMessage("f");
+            MessageBox.Show("it's\n1");
+            MessageUtils.ShowMessage("it's");
             const string S = "<script language='javascript'>";
             Assert.Equal(S + "alert('a');</script>" + S + "alert('b');window.location.href='u.aspx';</script>" + S + "alert('c');</script>"
-                + S + "confirm('d')</script>" + S + "alert('e');history.go(-1)</script><Script Language='JavaScript'>window.alert('f');</script>", Web.Output.ToString());
+                + S + "confirm('d')</script>" + S + "alert('e');history.go(-1)</script><Script Language='JavaScript'>window.alert('f');</script>"
+                + S + "alert('it\\u0027s\\n1');</script><Script Language='JavaScript'>window.alert('it\\u0027s');</script>", Web.Output.ToString());
             Button btn = new Button();
             MessageBox.ShowConfirm(btn, "g");
             Assert.Equal("return confirm('g');", btn.Attributes["onclick"]);
@@ -166,6 +174,7 @@ namespace Tests
                 Assert.Equal("学生成绩 MBA-2014", des.Decrypt(c));
             }
             Assert.NotEqual(new PblogDes().Encrypt("x"), new PblogDes("Key12345").Encrypt("x"));
+            Assert.Equal(new PblogDes("TestKey1").Encrypt("x"), new PblogDes().Encrypt("x"));
         }
     }
 }

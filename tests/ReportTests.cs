@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
@@ -12,8 +13,10 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 报表测试: 每次调用一个新请求, Session 在各次请求间保留
+    /// 报表测试: 每次调用一个新请求, Session 在各次请求间保留; 单独运行, 以数 MariaDB 上的连接
     /// </summary>
+    [CollectionDefinition("serial", DisableParallelization = true)]
+    [Collection("serial")]
     public class ReportTests : IDisposable
     {
         const string Sql = "select PART, GOODSNAME from WLC_CUSTOMSCODE where PART like 'TRPT%' order by PART";
@@ -81,11 +84,17 @@ namespace Tests
         [Fact]
         public void BatchByReader()
         {
+            string conns = "select count(*) from information_schema.processlist where user='school'", before = db.RunSqlReturn(conns);
             Assert.DoesNotContain("TRPT3", Run(p => OracleReportData.BatchGenXmlDataByDataReader(p, "r", Sql, 0, 2, false)));
+            IDataReader first = (IDataReader)context.Session["r"];
             Assert.Equal("<report>" + Row1 + "</report>", Run(p => OracleReportData.BatchGenXmlDataByDataReader(p, "r", Sql, 0, 1, false)));
+            Assert.True(first.IsClosed);
             Assert.Equal(Xml.Replace(Row1, ""), Run(p => OracleReportData.BatchGenXmlDataByDataReader(p, "r", Sql, 1, 0, false)));
             Assert.Equal("<report />", Run(p => OracleReportData.BatchGenXmlDataByDataReader(p, "r", Sql, 3, 2, false)));
             Assert.Null(context.Session["r"]);
+            // 服务器收尾关掉的连接要片刻
+            for (int i = 0; i < 20 && db.RunSqlReturn(conns) != before; i++) System.Threading.Thread.Sleep(50);
+            Assert.Equal(before, db.RunSqlReturn(conns));
         }
 
         [Fact]

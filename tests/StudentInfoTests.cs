@@ -90,8 +90,9 @@ namespace Tests
             Assert.Equal(3, bell.AddEducation(e) + bell.AddLanguage(l) + bell.AddLanguageSP(new EducationMBA { Id = "TED3", User = "ted" }));
             e.School = "另一大学"; l.Listening = "良"; l.Subject = "CET6"; l.Grade = "520";
             Assert.Equal(3, bell.ModifyEducation(e) + bell.ModifyLanguage(l) + bell.ModifyLanguageSP(l));
-            Assert.Equal(new[] { 1, 0, 1, 0, 1 }, new[] { bell.CheckEducation("ted", "TED1", "学历"), bell.CheckEducation("ted", "TED1", "语言"),
-                bell.CheckEducationClass("ted", "学历", "本科"), bell.CheckEducationClass("ted", "学历", "硕士"), bell.CheckLanguage("ted", "TED2", "语言", "英语") });
+            Assert.Equal(new[] { 1, 0, 1, 0, 1, 0 }, new[] { bell.CheckEducation("ted", "TED1", "学历"), bell.CheckEducation("ted", "TED1", "语言"),
+                bell.CheckEducationClass("ted", "学历", "本科"), bell.CheckEducationClass("ted", "学历", "硕士"), bell.CheckLanguage("ted", "TED2", "语言", "英语"),
+                bell.CheckLanguage("ted", "TED2", "语言", "法语") });
             EducationMBA s = bell.SelectEducation("TED1", "ted");
             Assert.Equal(new DateTime(2008, 9, 1), s.Starttime);
             Assert.Equal("另一大学", s.School);

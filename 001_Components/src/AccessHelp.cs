@@ -264,7 +264,7 @@ namespace Components
             DBSQLconn.Open();
             // Administrators come from a separate user table with user and passwd columns, matched
             // by the position of the two ? markers.
-            OleDbCommand command = new OleDbCommand("select count(*) from user where user=? and passwd=?", DBSQLconn);
+            OleDbCommand command = new OleDbCommand("select count(*) from [user] where [user]=? and passwd=?", DBSQLconn);
             command.Parameters.AddWithValue("?", adminNum ?? "");
             command.Parameters.AddWithValue("?", adminPwd ?? "");
             int i = Convert.ToInt32(command.ExecuteScalar());

@@ -154,7 +154,7 @@ namespace Components {
             conn.Open();
             OleDbCommand cmd;
             int count;
-            cmd = new OleDbCommand("select count(*) from user where user=? and passwd=?", conn);
+            cmd = new OleDbCommand("select count(*) from [user] where [user]=? and passwd=?", conn);
             cmd.Parameters.AddWithValue("@user", adminNum ?? "");
             cmd.Parameters.AddWithValue("@passwd", adminPwd ?? "");
             count = Convert.ToInt32(cmd.ExecuteScalar());

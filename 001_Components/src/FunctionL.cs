@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OracleClient;
 
 namespace Components
 {
@@ -102,7 +103,8 @@ namespace Components
                 string stt4 = "insert into WLC_STOCKINPLAN(STOCKINPLANNO,INVENTORYOWNERID,INVENTORYOWNERNAME,WAREHOUSEID,STOCKINDATE)";
                 stt4 += " values('" + Sq(Inplan) + "','" + Sq(CustomerId) + "','" + Sq(Customer) + "','2',to_date('" + Sq(RuTime) + "','YYYY-MM-DD'))";
 
-                orh.RunSql(stt4);
+                if (int.Parse(orh.RunSqlReturn("select count(*) from WLC_STOCKINPLAN where STOCKINPLANNO=:STOCKINPLANNO", new OracleParameter("STOCKINPLANNO", Inplan))) == 0)
+                    orh.RunSql(stt4);
                 string idsql = "";
                 int idnum = 0;
                 idsql = "select count(*) from wlc_inventoryitem where INVENTORYITEMID='" + Sq(Id) + "'";
@@ -110,9 +112,9 @@ namespace Components
 
                 if (idnum > 0)
                 {
-                    string upsqlgood = "UPDATE wlc_goodsitem SET QUANTITY=QUANTITY+" + n1 + "  WHERE STOCKINPLANNO='" + Sq(Inplan) + "' AND MATERIALNO='" + Sq(part1) + "' AND CONTAINERNO='" + Sq(ContainerNo) + "'";
+                    string upsqlgood = "UPDATE wlc_goodsitem SET QUANTITY=QUANTITY+" + n1 + "  WHERE STOCKINPLANNO='" + Sq(Inplan) + "' AND MATERIALNO='" + Sq(part1) + "' AND CONTAINERNO='" + Sq(ContainerNo) + "' AND GOODSITEMID=:GOODSITEMID";
 
-                    orh.RunSql(upsqlgood);
+                    orh.RunSql(upsqlgood, new OracleParameter("GOODSITEMID", Id));
 
                     string upsqlkc = "UPDATE wlc_inventoryitem SET STOCKINQUANTITY=STOCKINQUANTITY+" + n1 + ",QUANTITY=QUANTITY+" + n1 + "  WHERE STOCKINPLANNO='" + Sq(Inplan) + "' AND PROPERTYOWNERID='" + Sq(CustomerId) + "' AND MATERIALNO='" + Sq(part1) + "' AND CONTAINERNO='" + Sq(ContainerNo) + "' and INVENTORYITEMID='" + Sq(Id) + "'";
 

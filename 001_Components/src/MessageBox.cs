@@ -27,7 +27,7 @@ namespace Components
         public static void Show(string msg)
         {
 
-            HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + msg + "');</script>");
+            HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');</script>");
 
         }
         /// <summary>
@@ -37,7 +37,7 @@ namespace Components
         /// <param name="urlto">对话框关闭后转到的页面</param>
         public static void Show(string msg, string urlto)
         {
-            HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + msg + "');window.location.href='"+urlto+"';</script>");
+            HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');window.location.href='"+HttpUtility.JavaScriptStringEncode(urlto)+"';</script>");
         }
         /// <summary>
         /// 弹出对话框信息
@@ -49,10 +49,10 @@ namespace Components
             switch(ConFirmButton)
             {
                 case MsgButton.OK:
-                    HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + msg + "');</script>");
+                    HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');</script>");
                     break;
                 case MsgButton.OKCancel:
-                    HttpContext.Current.Response.Write(@"<script language='javascript'>confirm('" + msg + "')</script>");
+                    HttpContext.Current.Response.Write(@"<script language='javascript'>confirm('" + HttpUtility.JavaScriptStringEncode(msg) + "')</script>");
                     break;
 
             }
@@ -71,10 +71,10 @@ namespace Components
             switch (ConFirmButton)
             {
                 case MsgButton.OK:
-                    HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + msg + "');"+GoString +"</script>");
+                    HttpContext.Current.Response.Write(@"<script language='javascript'>alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');"+GoString +"</script>");
                     break;
                 case MsgButton.OKCancel:
-                    HttpContext.Current.Response.Write(@"<script language='javascript'>confirm('" + msg + "')</script>");
+                    HttpContext.Current.Response.Write(@"<script language='javascript'>if(confirm('" + HttpUtility.JavaScriptStringEncode(msg) + "'))"+GoString +";</script>");
                     break;
 
             }
@@ -85,7 +85,7 @@ namespace Components
         /// <param name="msg">信息内容</param>
         public static void Show(System.Web.UI.Page page, string msg)
         {
-            page.RegisterStartupScript("message", "<script language='javascript' defer>alert('" + msg.ToString() + "');</script>");
+            page.RegisterStartupScript("message", "<script language='javascript' defer>alert('" + HttpUtility.JavaScriptStringEncode(msg.ToString()) + "');</script>");
         } 
         /// <summary>
         /// 在Linkbutton ,button控件中，添加确认信息
@@ -94,7 +94,7 @@ namespace Components
         /// <param name="msg"></param>
         public static void ShowConfirm(System.Web.UI.WebControls.WebControl Control, string msg)
         {
-            Control.Attributes.Add("onclick", "return confirm('" + msg + "');");
+            Control.Attributes.Add("onclick", "return confirm('" + HttpUtility.JavaScriptStringEncode(msg) + "');");
         }
         /// <summary>
         /// 返回信息，并且转向新的页面
@@ -106,8 +106,8 @@ namespace Components
         {
             StringBuilder Builder = new StringBuilder();
             Builder.Append("<script language='javascript' defer>");
-            Builder.AppendFormat("alert('{0}');", msg);
-            Builder.AppendFormat("top.location.href='{0}'", url);
+            Builder.AppendFormat("alert('{0}');", HttpUtility.JavaScriptStringEncode(msg));
+            Builder.AppendFormat("top.location.href='{0}'", HttpUtility.JavaScriptStringEncode(url));
             Builder.Append("</script>");
             page.RegisterStartupScript("message", Builder.ToString());
 

@@ -10,12 +10,12 @@ namespace Components
 
         public static void ShowMessage_Client(System.Web.UI.Page page, string strMsg)
         {
-            page.ClientScript.RegisterStartupScript(page.GetType(), "", "<Script Language='JavaScript'>window.alert('" + strMsg + "');</Script>");
+            page.ClientScript.RegisterStartupScript(page.GetType(), "", "<Script Language='JavaScript'>window.alert('" + System.Web.HttpUtility.JavaScriptStringEncode(strMsg) + "');</Script>");
         }
 
         public static void ShowMessage(string strMsg)
         {
-            System.Web.HttpContext.Current.Response.Write("<Script Language='JavaScript'>window.alert('" + strMsg + "');</script>");
+            System.Web.HttpContext.Current.Response.Write("<Script Language='JavaScript'>window.alert('" + System.Web.HttpUtility.JavaScriptStringEncode(strMsg) + "');</script>");
         }
     }
 }

@@ -113,8 +113,9 @@ namespace Components
             if (StartNo == 0 && dr != null)
             {
                 // A zero StartNo forces a fresh query, even when an earlier run left a reader in
-                // session.
+                // session; the earlier reader is closed, and with it its connection.
                 DataPage.Session.Remove(SessionItemName);
+                dr.Close();
                 dr = null;
             }
             if (dr == null)
@@ -122,9 +123,9 @@ namespace Components
                 OracleConnection cn = new OracleConnection(OracleConnStr);
                 OracleCommand cd = new OracleCommand(QuerySQL, cn);
                 cn.Open();
-                dr = cd.ExecuteReader();
+                dr = cd.ExecuteReader(CommandBehavior.CloseConnection);
                 // The reader and its open connection outlive this request and are held only by the
-                // session entry.
+                // session entry; closing the reader closes the connection.
                 DataPage.Session[SessionItemName] = dr;
             }
             int RowCount = ReportData.BatchGenXmlDataFromDataReader(DataPage, dr, WantRows, ToCompress);

@@ -12,7 +12,7 @@ namespace Components
 
         public PblogDes()
         {
-            this.key = "ChangeMe";
+            this.key = System.Web.Configuration.WebConfigurationManager.AppSettings["desKey"];
         }
 
         public PblogDes(string key)

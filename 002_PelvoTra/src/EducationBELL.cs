@@ -191,7 +191,7 @@ namespace PelvoTra
             EducationDAL regBLL = new EducationDAL();
             try
             {
-                return regBLL.CheckEducation(User, id, type);
+                return regBLL.CheckLanguage(User, id, type, lan);
             }
             catch (Exception ex)
             {

@@ -93,6 +93,15 @@ namespace RenratoDAL
         }
 
         /// <summary>
+        /// 按用户、编号、类型、语言统计
+        /// </summary>
+        public int CheckLanguage(string User, string id, string type, string lan)
+        {
+            return int.Parse(orh.RunSqlReturn("select count(*) from RENRATO_EDUCATION where User=:User and Id=:Id and Type=:Type and Language=:Language",
+                new OracleParameter("User", User), new OracleParameter("Id", id), new OracleParameter("Type", type), new OracleParameter("Language", lan)));
+        }
+
+        /// <summary>
         /// 按编号和用户查找，没有返回null
         /// </summary>
         public DorsaLor.EducationMBA SelectEducation(string id, string user)

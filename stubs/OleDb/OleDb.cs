@@ -2,7 +2,8 @@
  * Stand-in for the System.Data.OleDb types that Components calls (Mono's own throw "OleDb is not
  * implemented"). Compiled into Components, where these source types win over System.Data's. The
  * work goes to MySqlConnector against the local MariaDB that stands in for the Access database:
- * the "Provider=" part of the connection string is dropped, and "?" markers bind by position.
+ * the "Provider=" part of the connection string is dropped, "?" markers bind by position, and
+ * command text written with Access's [bracketed] names gets MariaDB's `backquoted` ones.
  */
 using System.Data;
 using System.Text.RegularExpressions;
@@ -72,7 +73,12 @@ namespace System.Data.OleDb
 
         public OleDbParameterCollection Parameters { get; private set; }
 
-        public string CommandText { get { return Cmd.CommandText; } set { Cmd.CommandText = value; } }
+        // Access quotes names in [brackets], MariaDB in `backquotes`
+        public string CommandText
+        {
+            get { return Cmd.CommandText; }
+            set { Cmd.CommandText = Regex.Replace(value, "'[^']*'|\\[([^\\]']*)\\]", m => m.Groups[1].Success ? "`" + m.Groups[1].Value + "`" : m.Value); }
+        }
 
         public CommandType CommandType { get { return Cmd.CommandType; } set { Cmd.CommandType = value; } }
 
