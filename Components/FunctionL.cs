@@ -9,10 +9,9 @@ namespace Components
         // 返回number，否则返回 k
         public int getInt(string number, int k)
         {
-            int kl = k;
             if (number == null || number.Trim().Equals(""))
             {
-                return kl;
+                return k;
             }
             else
             {
@@ -41,13 +40,11 @@ namespace Components
 
             part1 = part1.ToUpper();
             kw1 = kw1.ToUpper();
-            string Id1 = "";
             string RuTime = System.DateTime.Now.ToString("yyyy-MM-dd");
-            string nowTime = RuTime;
             //获取计划属性
-            string _C1, _C2;
-            _C1 = "";
-            _C2 = "";
+            string OperationCustomerId, OperationCustomerName;
+            OperationCustomerId = "";
+            OperationCustomerName = "";
             string sql = "select * from wlc_plan t where t.planno='" + Sq(Inplan.Trim()) + "'";
             DataTable dt = orh.GetDs(sql).Tables[0];
 
@@ -55,19 +52,19 @@ namespace Components
             if (dt != null && dt.Rows.Count > 0)
             {
                 dr = dt.Rows[0];
-                _C1 = dr["OPERATIONCUSTOMERID"].ToString().Trim();  //操作方ID
-                _C2 = dr["OPERATIONCUSTOMERNAME"].ToString().Trim();//操作方名称
+                OperationCustomerId = dr["OPERATIONCUSTOMERID"].ToString().Trim();  //操作方ID
+                OperationCustomerName = dr["OPERATIONCUSTOMERNAME"].ToString().Trim();//操作方名称
             }
 
             //获取规格型号
-            string _C3 = "";
+            string SpecModel = "";
             string sql1 = "select * from WLC_PLANGOODSITEM t where t.planno='" + Sq(Inplan.Trim()) + "'";
             DataTable dt1 = orh.GetDs(sql1).Tables[0];
             DataRow dr1 = null;
             if (dt1 != null && dt1.Rows.Count > 0)
             {
                 dr1 = dt1.Rows[0];
-                _C3 = dr1["SPEC_N_MODEL"].ToString();//规格型号
+                SpecModel = dr1["SPEC_N_MODEL"].ToString();//规格型号
             }
 
             //计划中是否有此信息,不是计划内的信息不处理
@@ -97,8 +94,6 @@ namespace Components
                     return;
                 }
 
-                string Systrackid = Id;
-                Id1 = Id;
                 string STR;
                 string stt4 = "insert into WLC_STOCKINPLAN(STOCKINPLANNO,INVENTORYOWNERID,INVENTORYOWNERNAME,WAREHOUSEID,STOCKINDATE)";
                 stt4 += " values('" + Sq(Inplan) + "','" + Sq(CustomerId) + "','" + Sq(Customer) + "','2',to_date('" + Sq(RuTime) + "','YYYY-MM-DD'))";
@@ -129,23 +124,22 @@ namespace Components
                 else
                 {
                     STR = "insert into wlc_goodsitem(GOODSITEMID,STOCKINPLANNO,GOODSNAME,MATERIALNO,QUANTITY,PLANITEMID,CONTAINERNO,DECLARATIONFORMNO) ";
-                    STR += " values('" + Sq(Id1) + "','" + Sq(Inplan) + "', '" + Sq(GetPartDesc(part1)) + "' ,'" + Sq(part1) + "'," + n1 + ",'" + Sq(Systrackid) + "','" + Sq(ContainerNo) + "','" + Sq(IndecoNo) + "')";
+                    STR += " values('" + Sq(Id) + "','" + Sq(Inplan) + "', '" + Sq(GetPartDesc(part1)) + "' ,'" + Sq(part1) + "'," + n1 + ",'" + Sq(Id) + "','" + Sq(ContainerNo) + "','" + Sq(IndecoNo) + "')";
                     orh.RunSql(STR);
 
                     string inssqlkc;
                     inssqlkc = "insert into wlc_inventoryitem(INVENTORYITEMID,STOCKINPLANNO,PROPERTYOWNERID,PROPERTYOWNERNAME,CUSTOMERID,CUSTOMERNAME,GOODSNAME,MATERIALNO,QUANTITY,OTHERATTR3,OTHERATTR2,STOCKINQUANTITY,CONTAINERNO," +
                         "DECLARATIONFORMNO,INDATE,BJBH,jy,REMARK,SPEC_N_MODEL) ";
-                    inssqlkc += " values('" + Sq(Id) + "','" + Sq(Inplan) + "','" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(_C1) + "','" + Sq(_C2) + "','" + Sq(GetPartDesc(part1)) + "','" + Sq(part1) + "'," + n1 + ",'" + Sq(RuTime) + "','2',"
-                        + n1 + ",'" + Sq(ContainerNo) + "','" + Sq(IndecoNo) + "',to_date('" + Sq(InRk_Date) + "','yyyy-mm-dd'),'" + Sq(bjbh) + "','" + Sq(Jy_ST) + "','" + Sq(Remark) + "','" + Sq(_C3) + "')";
+                    inssqlkc += " values('" + Sq(Id) + "','" + Sq(Inplan) + "','" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(OperationCustomerId) + "','" + Sq(OperationCustomerName) + "','" + Sq(GetPartDesc(part1)) + "','" + Sq(part1) + "'," + n1 + ",'" + Sq(RuTime) + "','2',"
+                        + n1 + ",'" + Sq(ContainerNo) + "','" + Sq(IndecoNo) + "',to_date('" + Sq(InRk_Date) + "','yyyy-mm-dd'),'" + Sq(bjbh) + "','" + Sq(Jy_ST) + "','" + Sq(Remark) + "','" + Sq(SpecModel) + "')";
                     orh.RunSql(inssqlkc);
 
                     //added for lot update
                     string sqlkclot2 = "INSERT INTO wlc_inventoryitem_transline(TL_PART,TL_NUM,TL_GOODSNAME,TL_LOT,TL_CLASS,TL_BSBZ,TL_PLANNO,TL_REMARK,TL_CUSTOMERID,TL_CUSTOMERNAME,TL_CUSTOMERID2,TL_CUSTOMERNAME2,TL_INDATE) VALUES('" + Sq(part1) + "'," + n1 + ",'"
-                        + Sq(GetPartDesc(part1)) + "','in','IN',1,'" + Sq(Inplan) + "','新增','" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(_C1) + "','" + Sq(_C2) + "',to_date('" + Sq(InRk_Date) + "','yyyy-mm-dd'))";
+                        + Sq(GetPartDesc(part1)) + "','in','IN',1,'" + Sq(Inplan) + "','新增','" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(OperationCustomerId) + "','" + Sq(OperationCustomerName) + "',to_date('" + Sq(InRk_Date) + "','yyyy-mm-dd'))";
                     orh.RunSql(sqlkclot2);
                 }
 
-                string kw = kw1;
                 double k1 = 0;
                 double k2 = 0;
                 string csqlh;
@@ -154,14 +148,14 @@ namespace Components
 
 
                 STR = "insert into WLC_GOODS_PALLET(GOO_PART,GOO_PALLET,GOO_NUM,GOO_WARE,GOO_CELL,GOO_GOODS,GOO_CONTAINER,GOO_PREPLAN,GOO_CUSTOMERID,GOO_CUSTOMER,GOO_MASTER,GOO_DECLARATIONFORMNO,goo_inventory,GOO_CUSTOMERID2,GOO_CUSTOMER2,GOO_INDATE,GOO_BJBH,GOO_JY,GOO_REMARK,SPEC_N_MODEL) ";
-                STR += " values('" + Sq(part1) + "','*'," + n1 + ",'2','" + Sq(kw) + "','" + Sq(GetPartDesc(part1)) + "','" + Sq(ContainerNo) + "','" + Sq(Inplan) + "','" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(CustomerId) + "','" + Sq(IndecoNo) + "','" + Sq(Id) + "','" + Sq(_C1) + "','" + Sq(_C2) + "',to_date('" + Sq(InRk_Date) + "','yyyy-mm-dd'),'" + Sq(bjbh) + "','" + Sq(Jy_ST) + "','" + Sq(Remark) + "','" + Sq(_C3) + "')";
+                STR += " values('" + Sq(part1) + "','*'," + n1 + ",'2','" + Sq(kw1) + "','" + Sq(GetPartDesc(part1)) + "','" + Sq(ContainerNo) + "','" + Sq(Inplan) + "','" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(CustomerId) + "','" + Sq(IndecoNo) + "','" + Sq(Id) + "','" + Sq(OperationCustomerId) + "','" + Sq(OperationCustomerName) + "',to_date('" + Sq(InRk_Date) + "','yyyy-mm-dd'),'" + Sq(bjbh) + "','" + Sq(Jy_ST) + "','" + Sq(Remark) + "','" + Sq(SpecModel) + "')";
 
                 orh.RunSql(STR);
 
                 k2 = fs.getNumber(orh.RunSqlReturn(csqlh));
 
                 STR = "insert into WLC_GOODS_TRANSLINES(TR_CLASS,TR_PALLET,TR_CELL,TR_NUM,TR_PART,TR_WARE,TR_PLANO,TR_LOT,TR_INVENTORY,TR_GOODSNAME,TR_OLDNUM,TR_NEWNUM,TR_CUSTOMERID,TR_CUSTOMER,TR_CONTAINER,TR_DECLARATIONFORMNO,TR_CUSTOMERID2,TR_CUSTOMER2,TR_BJBH,TR_JY) ";
-                STR += " values('IN','*','" + Sq(kw) + "'," + n1 + ",'" + Sq(part1) + "','2','" + Sq(Inplan) + "','" + Sq(InRk_Date) + "','" + Sq(Id1) + "','" + Sq(GetPartDesc(part1)) + "'," + k1 + "," + k2 + ",'" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(ContainerNo) + "','" + Sq(IndecoNo) + "','" + Sq(_C1) + "','" + Sq(_C2) + "','" + Sq(bjbh) + "','" + Sq(Jy_ST) + "')";
+                STR += " values('IN','*','" + Sq(kw1) + "'," + n1 + ",'" + Sq(part1) + "','2','" + Sq(Inplan) + "','" + Sq(InRk_Date) + "','" + Sq(Id) + "','" + Sq(GetPartDesc(part1)) + "'," + k1 + "," + k2 + ",'" + Sq(CustomerId) + "','" + Sq(Customer) + "','" + Sq(ContainerNo) + "','" + Sq(IndecoNo) + "','" + Sq(OperationCustomerId) + "','" + Sq(OperationCustomerName) + "','" + Sq(bjbh) + "','" + Sq(Jy_ST) + "')";
                 orh.RunSql(STR);
 
                 Sqnum = getAllnum(Inplan, part1, ContainerNo);
@@ -181,8 +175,8 @@ namespace Components
                     orh.RunSql(upsql2);
 
                     string upsql3 = "select count(*) from WLC_PLANGOODSITEM WHERE PLANNO='" + Sq(Inplan) + "' and HB<'9' ";
-                    int uuid = int.Parse(orh.RunSqlReturn(upsql3));
-                    if (uuid < 1)
+                    int unfinished = int.Parse(orh.RunSqlReturn(upsql3));
+                    if (unfinished < 1)
                     {
                         MessageBox.Show("入库已经完成~！");
 

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Security.Cryptography;
-using Components;
 
 namespace Components
 {
@@ -37,8 +36,7 @@ namespace Components
             byte[] inputByteArray = new byte[pToDecrypt.Length / 2];
             for (int x = 0; x < pToDecrypt.Length / 2; x++)
             {
-                int i = (Convert.ToInt32(pToDecrypt.Substring(x * 2, 2), 16));
-                inputByteArray[x] = (byte)i;
+                inputByteArray[x] = (byte)Convert.ToInt32(pToDecrypt.Substring(x * 2, 2), 16);
             }
 
             des.Key = Encoding.ASCII.GetBytes(sKey);
@@ -49,8 +47,6 @@ namespace Components
 
             cs.Write(inputByteArray, 0, inputByteArray.Length);
             cs.FlushFinalBlock();
-
-            StringBuilder ret = new StringBuilder();
 
             return System.Text.Encoding.Default.GetString(ms.ToArray());
             
@@ -87,7 +83,6 @@ namespace Components
             {
                 ret.AppendFormat("{0:X2}", b);
             }
-            ret.ToString();
             return ret.ToString();
         }
     }

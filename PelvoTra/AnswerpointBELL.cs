@@ -66,7 +66,7 @@ namespace PelvoTra
         {
             if (id == null || id == "")
                 return null;
-            RenratoDAL.AnswerpointDAL task = new RenratoDAL.AnswerpointDAL(); ;
+            RenratoDAL.AnswerpointDAL task = new RenratoDAL.AnswerpointDAL();
             return task.SelectAnswerpoint (id);
         }
         /// <summary>

@@ -97,7 +97,6 @@ namespace PelvoTra
         }
         public DorsaLor.DUser SelectUser(string id)
         {
-            DorsaLor.DUser Reg = new DUser();
             DUserDAL regBLL = new DUserDAL();
             if (id == null)
             { return null; }

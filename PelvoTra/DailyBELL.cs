@@ -82,7 +82,7 @@ namespace PelvoTra
         {
             if (id == null || id == "")
                 return null;
-            RenratoDAL.DailyDAL task = new RenratoDAL.DailyDAL(); ;
+            RenratoDAL.DailyDAL task = new RenratoDAL.DailyDAL();
             return task.SelectDaily (id);
         }
  

@@ -65,7 +65,7 @@ namespace PelvoTra
         {
             if (id == null || id == "")
                 return null;
-            RenratoDAL.GroupinfoDAL task = new RenratoDAL.GroupinfoDAL(); ;
+            RenratoDAL.GroupinfoDAL task = new RenratoDAL.GroupinfoDAL();
             return task.SelectGroupinfo(id);
         }
         /// <summary>

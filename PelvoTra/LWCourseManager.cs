@@ -57,8 +57,7 @@ namespace PelvoTra
         /// <returns>全部课程的数据集</returns>
         public static DataSet GetList()
         {
-            DataSet ds = new DataSet();
-            ds = LWCourseDAL.GetList();
+            DataSet ds = LWCourseDAL.GetList();
             return ds;
 
        

@@ -83,8 +83,7 @@ namespace PelvoTra
         /// <returns>全部学生的数据集</returns>
         public static DataSet GetList()
         {
-            DataSet ds = new DataSet();
-            ds = LwStudentDAL.GetList();
+            DataSet ds = LwStudentDAL.GetList();
             return ds;
 
         

@@ -102,7 +102,6 @@ namespace PelvoTra
         /// </summary>
         public DorsaLor.WorkExperience SelectWork(string id)
         {
-            DorsaLor.WorkExperience task = new DorsaLor.WorkExperience();
             RenratoDAL.WorkExperienceDAL task1 = new RenratoDAL.WorkExperienceDAL();
             if (id == null)         
                 return null;

@@ -96,7 +96,6 @@ namespace PelvoTra
 
         public DorsaLor.WorkPresent SelectWorkP(string id)
         {
-            DorsaLor.WorkPresent Reg = new WorkPresent();
             WorkPresentDAL regBLL = new WorkPresentDAL();
             if (id == null)
             { return null; }
